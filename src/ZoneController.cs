@@ -10,6 +10,7 @@ public class ZoneController : MonoBehaviour {
     private bool louding = true;
 
     void switchGUI(bool b) {
+        foreach (var item in guiObjects) item.SetActive(b);
     }
 
     public bool isAllReady() {
@@ -22,6 +23,7 @@ public class ZoneController : MonoBehaviour {
 
         if (!OSHookBridge.isStart()) {
             Destroy(this);
+            return;
         }
 
         switchGUI(false);
@@ -38,7 +40,7 @@ public class ZoneController : MonoBehaviour {
     }
 
     void Update() {
-        bool isTimeout = true;
+        bool isTimeout = false;
         if (Time.realtimeSinceStartup - startTimer > (float)15) {
             isTimeout = true;
         }
@@ -46,6 +48,7 @@ public class ZoneController : MonoBehaviour {
             louding = false;
             // Restores normal game speed before this component is removed.
             Time.timeScale = 1;
+            switchGUI(true);
             Destroy(this);
         }
     }

@@ -42,4 +42,18 @@ public class Tests {
         first.SendMessage(message);
         Assert.False(FSBannerP.isBanner);
     }
+
+    [Theory, InlineData(true, true), InlineData(true, false), InlineData(false, true)]
+    public void LoadingPausesUntilLoaded(bool atStart, bool online) {
+        OSHookBridge.start = atStart;
+        OSHookBridge.online = online;
+        var zone = new GameObject().AddComponent<ZoneController>();
+        zone.guiObjects = [new()];
+        zone.SendMessage("Start");
+        foreach (bool loading in new[] { atStart && online, false }) {
+            Time.realtimeSinceStartup += 15;
+            zone.SendMessage("Update");
+            Assert.Equal((loading ? 0f : 1f, !loading), (Time.timeScale, zone.guiObjects[0].activeSelf));
+        }
+    }
 }
