@@ -3,35 +3,31 @@ using UnityEngine;
 public class CRateUs : MonoBehaviour {
 	public GameObject mainPanel;
 
-	public CRateUs () {
-
-	}
-
 	void Awake () {
 		mainPanel.SetActive (false);
 	}
 
 	void Start () {
-		int num = PlayerPrefs.GetInt ("RateUs_Code", -1);
-		float num2 = 0f;
+		int code = PlayerPrefs.GetInt ("RateUs_Code", -1);
+		float chance = 0f;
 		// Codes are 0 undecided, 1 declined, 2 rated; any other stored code keeps chance 0.
-		switch (num) {
+		switch (code) {
 		// The first launch only stores 0, so the panel can first appear on the next launch.
 		case -1:
 			PlayerPrefs.SetInt ("RateUs_Code", 0);
 			PlayerPrefs.Save ();
 			return;
 		case 0:
-			num2 = 0.5f;
+			chance = 0.5f;
 			break;
 		case 1:
-			num2 = 0.4f;
+			chance = 0.4f;
 			break;
 		case 2:
-			num2 = 0.1f;
+			chance = 0.1f;
 			break;
 		}
-		if (UnityEngine.Random.value < num2) {
+		if (UnityEngine.Random.value < chance) {
 			mainPanel.SetActive (true);
 		}
 	}
