@@ -7,14 +7,14 @@ public class ZoneController : MonoBehaviour {
     public static ZoneController Instance;
     public float startTimer;
     public string tag = "fsbanner";
-    private bool louding = true;
+    private bool loading = true;
 
     void switchGUI(bool b) {
         foreach (var item in guiObjects) item.SetActive(b);
     }
 
     public bool isAllReady() {
-        return louding;
+        return loading;
     }
 
     void Start() {
@@ -41,11 +41,11 @@ public class ZoneController : MonoBehaviour {
 
     void Update() {
         bool isTimeout = false;
-        if (Time.realtimeSinceStartup - startTimer > (float)15) {
+        if (Time.realtimeSinceStartup - startTimer > 15) {
             isTimeout = true;
         }
         if (isTimeout || !OSHookBridge.isOnline()) {
-            louding = false;
+            loading = false;
             // Restores normal game speed before this component is removed.
             Time.timeScale = 1;
             switchGUI(true);
@@ -54,7 +54,7 @@ public class ZoneController : MonoBehaviour {
     }
 
     void OnGUI() {
-        if (louding) {
+        if (loading) {
             GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), textureScreen);
             // Reapplied on every GUI pass so the game stays paused while the image covers the
             // screen.
