@@ -1,4 +1,4 @@
-// The start: the player's and the phone's part.
+// Plays the player's and the phone's part in a scene.
 using System.Collections.Generic;
 using UnityEngine;
 

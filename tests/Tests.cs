@@ -1,4 +1,3 @@
-// One short test a job.
 using UnityEngine;
 using Xunit;
 
